@@ -112,7 +112,7 @@ namespace VSPlatform
         {
             try
             {
-                Process p = new()
+                using Process p = new()
                 {
                     StartInfo = new()
                     {
@@ -126,12 +126,13 @@ namespace VSPlatform
                 };
 
                 p.Start();
-                string result = p.StandardOutput.ReadToEnd();
+                using StreamReader output = p.StandardOutput, error = p.StandardError;
+                string result = output.ReadToEnd();
                 // Standard error is read only when standard output is empty, since some commands
                 // print their details there.
                 if (string.IsNullOrEmpty(result))
                 {
-                    result = p.StandardError.ReadToEnd();
+                    result = error.ReadToEnd();
                 }
 
                 return result.Trim();
