@@ -35,7 +35,7 @@ namespace VSPlatform
         {
             // Always reports the primary monitor's client area, even if the game window is on
             // another monitor.
-            OpenTK.Mathematics.Box2i clientArea = OpenTK.Windowing.Desktop.Monitors.GetPrimaryMonitor().ClientArea;
+            OpenTK.Mathematics.Box2i clientArea = Monitors.GetPrimaryMonitor().ClientArea;
             return new Size2i(clientArea.Size.X, clientArea.Size.Y);
         }
 
@@ -66,15 +66,16 @@ namespace VSPlatform
 
         public AvailableCodec[] AvailableCodecs()
         {
-            AvailableCodec entry = new()
-            {
-                Code = "jpeg",
-                Name = "jpeg"
-            };
-
             // JPEG is the only codec offered, so the codec code passed to GetAviWriter should be
             // "jpeg".
-            return [ entry ];
+            return
+            [
+                new()
+                {
+                    Code = "jpeg",
+                    Name = "jpeg"
+                }
+            ];
         }
 
         public void MoveFileToRecyclebin(string filepath)
@@ -93,8 +94,7 @@ namespace VSPlatform
         {
             try
             {
-                DriveInfo drive = new DriveInfo(filepath);
-                return drive.AvailableFreeSpace;
+                return new DriveInfo(filepath).AvailableFreeSpace;
             }
             catch
             {
