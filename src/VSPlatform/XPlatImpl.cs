@@ -68,14 +68,7 @@ namespace VSPlatform
         {
             // JPEG is the only codec offered, so the codec code passed to GetAviWriter should be
             // "jpeg".
-            return
-            [
-                new()
-                {
-                    Code = "jpeg",
-                    Name = "jpeg"
-                }
-            ];
+            return [new() { Code = "jpeg", Name = "jpeg" }];
         }
 
         public void MoveFileToRecyclebin(string filepath)
